@@ -218,7 +218,7 @@ namespace BRARORIA.DBModule
             {
                 try
                 {
-                    type = Activator.CreateInstance(lib.LibName + "." + EntityName, lib.LibName).Unwrap().GetType();
+                    type = Activator.CreateInstance(lib.LibName, lib.LibName + "." + EntityName).Unwrap().GetType();
                     model = Assembly.GetAssembly(type).CreateInstance(type.ToString()) as BaseEntity;
                 }
                 catch { }
@@ -455,7 +455,7 @@ namespace BRARORIA.DBModule
         public int CompareTo(object obj)
         {
             if (obj == null) return -1;
-            if (this.Equals(obj)) return 0;
+            if (this.Equals(obj as BaseEntity)) return 0;
             return 1;
         }
 
@@ -564,7 +564,20 @@ namespace BRARORIA.DBModule
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            this.DataPortal_Delete(this.GetTableId());
+            this.DataPortal_Delete(this.GetTableIdValue());
+        }
+        /// <summary>
+        /// 按主键值删除。
+        /// </summary>
+        protected override void DataPortal_Delete(object criteria)
+        {
+            using (var conn = GetConnectionManager())
+            {
+                var db = DbFactory.Instance.GetDb(conn);
+                var query = db.Query();
+                query.Constrain(GetTableId()).Equal(criteria);
+                db.Delete(this.GetType(), query);
+            }
         }
         /// <summary>
         /// 执行删除。

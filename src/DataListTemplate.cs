@@ -4,8 +4,6 @@ using Microsoft.Win32;
 
 using lite;
 using OpenExpressApp.ORM;
-using OpenExpressApp.ORM.vb;
-using OpenExpressApp.ORM.vb.Linq;
 
 
 

@@ -8,8 +8,6 @@ using Csla.Validation;
 using OpenExpressApp.ORM;
 using OpenExpressApp;
 using System.Data.SqlClient;
-using OpenExpressApp.DbLib.Common;
-using OpenExpressApp.DbLib;
 
 namespace BRARORIA.DBModule
 {
@@ -18,7 +16,7 @@ namespace BRARORIA.DBModule
     /// </summary>
     [Serializable()]
     [lite.Table(Name = "Set_EditUIConfig")]
-    [Csla.Table("Set_EditUIConfig", "EditConfigID")]
+    [Table("Set_EditUIConfig", "EditConfigID")]
 
     public class EditUIConfig : BaseEntity
     {
@@ -418,7 +416,7 @@ namespace BRARORIA.DBModule
 
         public static void Delete(Guid EditConfigID)
         {
-            DataPortal.Delete(EditConfigID);
+            DataPortal.Delete(new SingleLazyCriteria<EditUIConfig, Guid>(EditConfigID, false));
         }
 
         #endregion
@@ -450,6 +448,10 @@ namespace BRARORIA.DBModule
                 Q.Constrain("EditConfigID").Equal(EditConfigID);
                 //执行查询
                 EditUIConfig dt = Db.Select<EditUIConfig>(Q)[0];
+                foreach (System.Reflection.PropertyInfo p in typeof(EditUIConfig).GetProperties())
+                {
+                    if (p.IsDefined(typeof(lite.ColumnAttribute), false)) p.SetValue(this, p.GetValue(dt, null), null);
+                }
             }
         }
 

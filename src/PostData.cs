@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Csla;
-using BRARORIA.Csla.Library;
 using BRARORIA.DBModule;
 
 namespace BRARORIA.DBModule

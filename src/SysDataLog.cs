@@ -185,7 +185,7 @@ namespace BRARORIA.DBModule
         {
             // Only the id is passed here, so no object is loaded before the delete request goes to
             // the portal.
-            DataPortal.Delete(DataLogID);
+            DataPortal.Delete(new SingleLazyCriteria<SysDataLog, System.Guid>(DataLogID, false));
         }
         #endregion
 
@@ -256,9 +256,7 @@ namespace BRARORIA.DBModule
         [Transactional(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_DeleteSelf()
         {
-            // This passes the registered property descriptor for DataLogID, not the current
-            // DataLogID value.
-            DataPortal_Delete (DataLogIDProperty);
+            DataPortal_Delete (DataLogID);
         }
 
         #endregion

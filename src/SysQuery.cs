@@ -1,7 +1,5 @@
 using System;
 using OpenExpressApp.ORM;
-using OpenExpressApp.ORM.vb;
-using OpenExpressApp.ORM.vb.Linq;
 
 using lite;
 

@@ -3,12 +3,12 @@ using System;
 namespace BRARORIA.DBModule
 {
     /// <summary>
-    /// lite.Table is given no name here, while Csla.Table names Set_Table and keys it on TableID.
+    /// lite.Table is given no name here, while Table names Set_Table and keys it on TableID.
     /// </summary>
     [Serializable()]
     [lite.Table]
 
-    [Csla.Table("Set_Table", "TableID")]
+    [Table("Set_Table", "TableID")]
     public class SysTable : BaseEntity
     {
         public SysTable()

@@ -1,7 +1,6 @@
 using System;
 using lite;
 using Csla;
-using lite.Core;
 using BRARORIA.DBModule;
 
 namespace BRARORIA.DBModule

@@ -1,5 +1,4 @@
 using System;
-using Csla.Properties;
 
 namespace BRARORIA.DBModule
 {

@@ -4,7 +4,6 @@ using BRARORIA.DBModule;
 using OpenExpressApp.ORM;  
 
 using lite;
-using OpenExpressApp.ORM.vb;
 
 namespace BRARORIA.DBModule
 {

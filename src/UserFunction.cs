@@ -2,8 +2,6 @@ using System;
 
 using lite;
 using OpenExpressApp.ORM;
-using OpenExpressApp.ORM.vb;
-using OpenExpressApp.ORM.vb.Linq;
 
 
 namespace BRARORIA.DBModule

@@ -11,7 +11,7 @@ namespace BRARORIA.DBModule
     /// </summary>
     [Serializable()]
     [lite.Table(Name = "V_SysTaskMsg")]
-    [Csla.Table("V_SysTaskMsg", "ID")]
+    [Table("V_SysTaskMsg", "ID")]
     public class V_SysTaskMsg : BaseEntity
     {
         #region 内部成员

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Csla;
-using BRARORIA.Csla.Library;
 
 namespace BRARORIA.DBModule
 {
