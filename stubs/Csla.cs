@@ -107,12 +107,9 @@ namespace Csla
         public SingleLazyCriteria(K value, bool isLazy)
         {
             Value = value;
-            IsLazy = isLazy;
         }
 
         public K Value { get; private set; }
-
-        public bool IsLazy { get; private set; }
     }
 
     /// <summary>Runs the business object's DataPortal_ methods in this process.</summary>
@@ -206,10 +203,7 @@ namespace Csla
     {
         public TransactionalAttribute(TransactionalTypes transactionType)
         {
-            TransactionType = transactionType;
         }
-
-        public TransactionalTypes TransactionType { get; private set; }
     }
 }
 

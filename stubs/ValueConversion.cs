@@ -14,8 +14,7 @@ namespace Stubs
                 return type == target && type.IsValueType ? Activator.CreateInstance(type) : null;
             }
             if (target.IsInstanceOfType(value)) return value;
-            if (target == typeof(Guid)) return value is byte[] bytes ? new Guid(bytes) : Guid.Parse(value.ToString());
-            if (target.IsEnum) return Enum.Parse(target, value.ToString());
+            if (target == typeof(Guid)) return Guid.Parse(value.ToString());
             return Convert.ChangeType(value, target);
         }
     }

@@ -130,6 +130,7 @@ namespace BRARORIA.DBModule.Tests
             Assert.Equal(log.LogTime, fetched.LogTime);
             SysDataLog.Delete(log.DataLogID);
             Assert.Null(log.GetEntityByID(log, log.DataLogID.ToString()));
+            Assert.Throws<ArgumentOutOfRangeException>(() => SysDataLog.Get(log.DataLogID));
             SysDataLog second = StoredLog(Guid.NewGuid());
             second.Delete();
             Assert.Null(second.GetEntityByID(second, second.DataLogID.ToString()));

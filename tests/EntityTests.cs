@@ -70,18 +70,12 @@ namespace BRARORIA.DBModule.Tests
             Assert.False(boards[0].iSun_Selected);
             Assert.Equal(0, boards[1].Sort);
             Assert.Null(BaseEntity.DatatableToObject<forumBoard>(dt.Clone()));
-        }
 
-        [Fact]
-        public void NullableColumnsTakeNullFromEmptyCells()
-        {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("ParentID");
-            dt.Columns.Add("ModifyTime");
-            dt.Rows.Add("", "2020-01-02");
-
-            SysTaskType type = BaseEntity.DatatableToObject<SysTaskType>(dt)[0];
-
+            DataTable nullable = new DataTable();
+            nullable.Columns.Add("ParentID");
+            nullable.Columns.Add("ModifyTime");
+            nullable.Rows.Add("", "2020-01-02");
+            SysTaskType type = BaseEntity.DatatableToObject<SysTaskType>(nullable)[0];
             Assert.Null(type.ParentID);
             Assert.Equal(new DateTime(2020, 1, 2), type.ModifyTime);
         }
