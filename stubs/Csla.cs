@@ -102,7 +102,7 @@ namespace Csla
 
     /// <summary>Criteria that carry one value and the business class it is for.</summary>
     [Serializable]
-    public class SingleLazyCriteria<T, K>
+    public class SingleLazyCriteria<T, K> : ISingleCriteria
     {
         public SingleLazyCriteria(K value, bool isLazy)
         {
@@ -110,6 +110,23 @@ namespace Csla
         }
 
         public K Value { get; private set; }
+
+        Type ISingleCriteria.ObjectType
+        {
+            get { return typeof(T); }
+        }
+
+        object ISingleCriteria.Value
+        {
+            get { return Value; }
+        }
+    }
+
+    internal interface ISingleCriteria
+    {
+        Type ObjectType { get; }
+
+        object Value { get; }
     }
 
     /// <summary>Runs the business object's DataPortal_ methods in this process.</summary>
@@ -126,26 +143,20 @@ namespace Csla
         public static T Fetch<T>(object criteria)
         {
             T obj = (T)Activator.CreateInstance(typeof(T), true);
-            Type criteriaType = criteria == null ? null : criteria.GetType();
-            Invoke(obj, "DataPortal_Fetch", IsSingleLazy(criteriaType) ? criteriaType.GetProperty("Value").GetValue(criteria) : criteria);
+            ISingleCriteria single = criteria as ISingleCriteria;
+            Invoke(obj, "DataPortal_Fetch", single == null ? criteria : single.Value);
             return obj;
         }
 
         /// <summary>Makes the class that the SingleLazyCriteria names and runs its DataPortal_Delete with the value.</summary>
         public static void Delete(object criteria)
         {
-            Type criteriaType = criteria == null ? null : criteria.GetType();
-            if (!IsSingleLazy(criteriaType))
+            ISingleCriteria single = criteria as ISingleCriteria;
+            if (single == null)
             {
-                throw new ArgumentException("DataPortal.Delete can't tell the business class from " + (criteriaType == null ? "null" : criteriaType.Name) + " criteria");
+                throw new ArgumentException("DataPortal.Delete can't tell the business class from " + (criteria == null ? "null" : criteria.GetType().Name) + " criteria");
             }
-            object obj = Activator.CreateInstance(criteriaType.GetGenericArguments()[0], true);
-            Invoke(obj, "DataPortal_Delete", criteriaType.GetProperty("Value").GetValue(criteria));
-        }
-
-        private static bool IsSingleLazy(Type type)
-        {
-            return type != null && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(SingleLazyCriteria<,>);
+            Invoke(Activator.CreateInstance(single.ObjectType, true), "DataPortal_Delete", single.Value);
         }
 
         /// <summary>Calls the method of that name whose parameters fit, preferring exact types, then the most derived.</summary>
