@@ -150,7 +150,7 @@ namespace BRARORIA.DBModule
             System.Data.DataTable dt = sql.ExecuteQuery(strSql);
             IList<T> Tlist = DatatableToObject<T>(dt);
             IList<BaseEntity> list = new List<BaseEntity>();
-            foreach (T m in Tlist)
+            foreach (T m in Tlist ?? new List<T>())
             {
                 list.Add((BaseEntity)m);
             }
@@ -543,7 +543,7 @@ namespace BRARORIA.DBModule
             {
                 var db = DbFactory.Instance.GetDb(conn);
                 var query = db.Query();
-                query.Constrain(GetTableId()).Equal(ID);
+                query.Constrain(entity.GetTableId()).Equal(ID);
                 var list = db.Select(entity.GetType(), query);
                 if (list.Count > 0)
                 {

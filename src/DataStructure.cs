@@ -109,9 +109,9 @@ namespace BRARORIA.DBModule
 
         #endregion
 
-        public static DataListTemplate CreateInstance()
+        public static DataStructure CreateInstance()
         {
-            DataListTemplate _mData = new DataListTemplate();
+            DataStructure _mData = new DataStructure();
             return _mData;
         }
     }

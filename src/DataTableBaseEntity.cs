@@ -279,7 +279,7 @@ namespace BRARORIA.DBModule
                     case "System.Int16":
                         try
                         {
-                            value = int.Parse(field.Value.ToString());
+                            value = short.Parse(field.Value.ToString());
                         }
                         catch
                         {
@@ -441,9 +441,10 @@ namespace BRARORIA.DBModule
         {
             get
             {
-                if (TableKey.IndexOf("-") > -1)
+                string key = GetTableIdValue();
+                if (key.IndexOf("-") > -1)
                 {
-                    return Guid.Parse(TableKey);
+                    return Guid.Parse(key);
                 }
                 return Guid.NewGuid();
             }
@@ -453,9 +454,10 @@ namespace BRARORIA.DBModule
         {
             get
             {
-                if (TableKey.IndexOf("-") < 0)
+                string key = GetTableIdValue();
+                if (key.IndexOf("-") < 0)
                 {
-                    return int.Parse(TableKey);
+                    return int.Parse(key);
                 }
                 return 0;
             }
@@ -477,7 +479,7 @@ namespace BRARORIA.DBModule
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)this;
+            return new DataTableBaseEntity { DTable = DTable };
         }
 
         #endregion

@@ -138,14 +138,14 @@ namespace BRARORIA.DBModule
 
         /// <summary>
         /// Action and EntityName must be non-empty and at most 50 and 100 characters; Data is
-        /// required, and its max-length rule is given -1 rather than a positive limit.
+        /// required, and its max-length rule is given int.MaxValue, as the column has no limit.
         /// </summary>
         protected override void  AddBusinessRules()
 		{
 			ValidationRules.AddRule(CommonRules.StringRequired, "Action");
 			ValidationRules.AddRule(CommonRules.StringMaxLength , new CommonRules.MaxLengthRuleArgs("Action", 50));
 			ValidationRules.AddRule(CommonRules.StringRequired, "Data");
-			ValidationRules.AddRule(CommonRules.StringMaxLength , new CommonRules.MaxLengthRuleArgs("Data", -1));
+			ValidationRules.AddRule(CommonRules.StringMaxLength , new CommonRules.MaxLengthRuleArgs("Data", int.MaxValue));
 			ValidationRules.AddRule(CommonRules.StringRequired, "EntityName");
 			ValidationRules.AddRule(CommonRules.StringMaxLength , new CommonRules.MaxLengthRuleArgs("EntityName", 100));
 		}

@@ -13,7 +13,7 @@ namespace BRARORIA.DBModule
     //2017.4.26 使用Poco
     [Serializable]
     [Table("Set_Query", "EntityId")]
-    [lite.Table(Name = "Set_Entity")]
+    [lite.Table(Name = "Set_Query")]
     public class SysQuery : BaseEntity
     {
         /// <summary>

@@ -162,14 +162,10 @@ namespace BRARORIA.DBModule
             }
         }
 
-        /// <summary>
-        /// AddTime is typed Guid here but DateTime in UserListSetting, although both classes map
-        /// the Set_UserListSetting table.
-        /// </summary>
-        Guid _AddTime;
+        DateTime _AddTime;
 
         [lite.Column]
-        public Guid AddTime
+        public DateTime AddTime
         {
             get { return _AddTime; }
             set
@@ -179,12 +175,9 @@ namespace BRARORIA.DBModule
         }
         #endregion
 
-        /// <summary>
-        /// Returns a DataListTemplate, not a UserDataListTemplate.
-        /// </summary>
-        public static DataListTemplate CreateInstance()
+        public static UserDataListTemplate CreateInstance()
         {
-            return new DataListTemplate();
+            return new UserDataListTemplate();
         }
 
     }

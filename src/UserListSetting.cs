@@ -170,12 +170,9 @@ namespace BRARORIA.DBModule
 
         #endregion
 
-        /// <summary>
-        /// Returns a UserListTemplate, not a UserListSetting.
-        /// </summary>
-        public static UserListTemplate CreateInstance()
+        public static UserListSetting CreateInstance()
         {
-            return new UserListTemplate();
+            return new UserListSetting();
         }
 
     }

@@ -30,12 +30,11 @@ namespace Csla.Validation
             return false;
         }
 
-        /// <summary>A negative maximum means no limit.</summary>
         public static bool StringMaxLength(object target, RuleArgs e)
         {
             int max = ((MaxLengthRuleArgs)e).MaxLength;
             string value = ValueOf(target, e);
-            if (max < 0 || value == null || value.Length <= max) return true;
+            if (string.IsNullOrEmpty(value) || value.Length <= max) return true;
             e.Description = e.PropertyName + " can not exceed " + max + " characters";
             return false;
         }

@@ -29,6 +29,7 @@ namespace BRARORIA.DBModule.Tests
             Assert.Equal("Name", row["Caption"]);
             Assert.Equal(3L, row["iOrder"]);
             Assert.Equal(stored.EditConfigID.ToString(), row.GetTableIdValue());
+            Assert.Equal(stored.EditConfigID, row.TableGuidKey);
 
             Assert.True(ConfigTable().Delete(stored.EditConfigID.ToString()));
             Assert.False(ConfigTable().Delete(stored.EditConfigID.ToString()));
@@ -101,12 +102,16 @@ namespace BRARORIA.DBModule.Tests
             DataTableBaseEntity entity = new DataTableBaseEntity(table);
 
             Assert.Equal(new[] { "a", "b" }, entity.Cast<DataTableBaseEntity>().Select(row => row["Name"]));
+            foreach (DataTableBaseEntity row in entity) break;
+            Assert.Equal(new[] { "a", "b" }, entity.Cast<DataTableBaseEntity>().Select(row => row["Name"]));
+            Assert.Equal(4, entity.Cast<DataTableBaseEntity>().SelectMany(outer => entity.Cast<DataTableBaseEntity>()).Count());
             Assert.Equal(2, entity.Count);
             Assert.Equal(0, new DataTableBaseEntity().Count);
-            Guid key = Guid.NewGuid();
-            Assert.Equal(key, new DataTableBaseEntity { TableKey = key.ToString() }.TableGuidKey);
-            Assert.Equal(42, new DataTableBaseEntity { TableKey = "42" }.TableIntKey);
-            Assert.Equal(0, new DataTableBaseEntity { TableKey = key.ToString() }.TableIntKey);
+
+            DataTableBaseEntity keyed = new DataTableBaseEntity(new DataTable()) { TableKey = "ID" };
+            keyed.AddColums("ID", "int");
+            keyed["ID"] = 42;
+            Assert.Equal(42, keyed.TableIntKey);
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace BRARORIA.DBModule.Tests
             loaded.Update();
             Assert.Equal("Client", ((Entity)entity.GetEntityByID(new Entity(), entity.EntityId.ToString())).EntityName);
             Assert.Null(entity.GetEntityByID(new Entity(), Guid.NewGuid().ToString()));
+            Assert.Equal("Client", ((Entity)new SysLib().GetEntityByID(new Entity(), entity.EntityId.ToString())).EntityName);
         }
 
         [Fact]
@@ -70,6 +71,7 @@ namespace BRARORIA.DBModule.Tests
             var master = new SysDataLog().GetMasterChilds<SysDataLog>("SysDataLog", "EntityName='Entity'");
             Assert.Equal(3, master.Count);
             Assert.All(master, log => Assert.IsType<SysDataLog>(log));
+            Assert.Empty(new SysDataLog().GetMasterChilds<SysDataLog>("SysDataLog", "EntityName='None'"));
         }
 
         [Fact]

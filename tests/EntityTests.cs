@@ -74,10 +74,12 @@ namespace BRARORIA.DBModule.Tests
             DataTable nullable = new DataTable();
             nullable.Columns.Add("ParentID");
             nullable.Columns.Add("ModifyTime");
-            nullable.Rows.Add("", "2020-01-02");
+            nullable.Columns.Add("AddTime");
+            nullable.Rows.Add("", "2020-01-02", "2020-01-02");
             SysTaskType type = BaseEntity.DatatableToObject<SysTaskType>(nullable)[0];
             Assert.Null(type.ParentID);
             Assert.Equal(new DateTime(2020, 1, 2), type.ModifyTime);
+            Assert.Equal(new DateTime(2020, 1, 2), BaseEntity.DatatableToObject<UserDataListTemplate>(nullable)[0].AddTime);
         }
 
         [Fact]
@@ -145,7 +147,7 @@ namespace BRARORIA.DBModule.Tests
             Assert.Equal(tableId, field.TableID);
             Assert.NotEqual(Guid.Empty, DataListTemplate.CreateInstance().ListId);
             Assert.NotEqual(new UserDataListTemplate().ListId, new UserDataListTemplate().ListId);
-            Assert.IsType<UserListTemplate>(UserListSetting.CreateInstance());
+            Assert.IsType<UserListSetting>(UserListSetting.CreateInstance());
             Assert.Equal(Guid.Empty, DataEditTemplate.CreateInstance().EditID);
             Assert.Null(Sequence.CreateInstance().CurNum);
         }
