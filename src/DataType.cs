@@ -40,7 +40,7 @@ namespace BRARORIA.DBModule
         /// <summary>
         /// 字节
         /// </summary>
-        TinyInt7 = 7,
+        TinyInt = 7,
 
         /// <summary>
         /// 浮点数
