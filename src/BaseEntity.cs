@@ -375,8 +375,7 @@ namespace BRARORIA.DBModule
                 DataTableBaseEntity Entity = this as DataTableBaseEntity;
                 if (Entity.DRow[Entity.TableKey] == null)
                 {
-                    Guid guid1 = Guid.Empty;
-                    return guid1.ToString();
+                    return Guid.Empty.ToString();
                 }
                 else return Entity.DRow[Entity.TableKey].ToString();
             }

@@ -111,8 +111,7 @@ namespace BRARORIA.DBModule
 
         public static DataStructure CreateInstance()
         {
-            DataStructure _mData = new DataStructure();
-            return _mData;
+            return new DataStructure();
         }
     }
 }

@@ -134,9 +134,7 @@ namespace BRARORIA.DBModule
         /// </summary>
         public static Sequence CreateInstance()
         {
-            Sequence entity = new Sequence();
-
-            return entity;
+            return new Sequence();
         }
 
     }
