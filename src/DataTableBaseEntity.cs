@@ -126,29 +126,26 @@ namespace BRARORIA.DBModule
         private object CreateInstance(string TypeName, string AssemblyName)
         {
             System.Reflection.Assembly objAssembly = System.Reflection.Assembly.Load(AssemblyName);
-            object rn = CreateInstance(TypeName, objAssembly);
-            return rn;
+            return CreateInstance(TypeName, objAssembly);
         }
 
         private object CreateInstance(string TypeName, string AssemblyName, object[] parms)
         {
             System.Reflection.Assembly objAssembly = System.Reflection.Assembly.Load(AssemblyName);
-            object rn = CreateInstance(TypeName, objAssembly,parms);
-            return rn;
+            return CreateInstance(TypeName, objAssembly,parms);
         }
 
         private object CreateInstance(string TypeName, System.Reflection.Assembly assembly)
         {
             try
             {
-                Type rn = assembly.GetType(TypeName);
-                if (rn == null)
+                Type type = assembly.GetType(TypeName);
+                if (type == null)
                 {
-                    rn = assembly.GetType(assembly.GetName().Name + "." + TypeName);
+                    type = assembly.GetType(assembly.GetName().Name + "." + TypeName);
                 }
 
-                object r = System.Activator.CreateInstance(rn);
-                return r;
+                return System.Activator.CreateInstance(type);
             }
             catch (Exception err)
             {
@@ -160,14 +157,13 @@ namespace BRARORIA.DBModule
         {
             try
             {
-                Type rn = assembly.GetType(TypeName);
-                if (rn == null)
+                Type type = assembly.GetType(TypeName);
+                if (type == null)
                 {
-                    rn = assembly.GetType(assembly.GetName().Name + "." + TypeName);
+                    type = assembly.GetType(assembly.GetName().Name + "." + TypeName);
                 }
 
-                object r = System.Activator.CreateInstance(rn,parms);
-                return r;
+                return System.Activator.CreateInstance(type,parms);
             }
             catch (Exception err)
             {
@@ -421,8 +417,7 @@ namespace BRARORIA.DBModule
         /// <returns></returns>
         public DataTable DataTableNew()
         {
-            DataTable DTable = new DataTable();
-            return DTable;
+            return new DataTable();
         }
 
         public string TableKey { get; set; }
