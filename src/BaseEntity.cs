@@ -324,9 +324,9 @@ namespace BRARORIA.DBModule
             {
                 Type myType = this.GetType();
                 object[] objs = myType.GetCustomAttributes(true);
-                foreach (Attribute atrr in objs)
+                foreach (Attribute attr in objs)
                 {
-                    TableAttribute tAttr = atrr as TableAttribute;
+                    TableAttribute tAttr = attr as TableAttribute;
                     if (null != tAttr)
                     {
                         return tAttr.TableName;
@@ -351,9 +351,9 @@ namespace BRARORIA.DBModule
             {
                 Type myType = this.GetType();
                 object[] objs = myType.GetCustomAttributes(true);
-                foreach (Attribute atrr in objs)
+                foreach (Attribute attr in objs)
                 {
-                    TableAttribute tAttr = atrr as TableAttribute;
+                    TableAttribute tAttr = attr as TableAttribute;
                     if (null != tAttr)
                     {
                         return tAttr.Guid;
@@ -400,9 +400,9 @@ namespace BRARORIA.DBModule
         {
             Type myType = this.GetType();
             object[] objs = myType.GetCustomAttributes(true);
-            foreach (Attribute atrr in objs)
+            foreach (Attribute attr in objs)
             {
-                TableAttribute tAttr = atrr as TableAttribute;
+                TableAttribute tAttr = attr as TableAttribute;
                 if (null != tAttr)
                 {
                     return tAttr.Identity;

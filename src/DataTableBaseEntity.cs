@@ -59,13 +59,13 @@ namespace BRARORIA.DBModule
             {
                 return;
             }
-            string TableKey = string.Empty;
+            string fields = string.Empty;
             foreach (DataRow dr in dt.Rows)
             {
-                TableKey += dr.ItemArray[0].ToString() + ",";
+                fields += dr.ItemArray[0].ToString() + ",";
             }
-            TableKey += this.TableKey;
-            DataTable NewDT = sql.ExecuteQuery("Select top 0 " + TableKey + " from " + TableName);
+            fields += this.TableKey;
+            DataTable NewDT = sql.ExecuteQuery("Select top 0 " + fields + " from " + TableName);
             CreateDT(NewDT);
             IsSysAutoSave = true;
         }
@@ -239,12 +239,12 @@ namespace BRARORIA.DBModule
         /// <param name="fieldValue"></param>
         public virtual void SetValue(Dictionary<string, object> fieldValue)
         {
-            SortedDictionary<string, object> filedList = GetFiledList();
+            SortedDictionary<string, object> fieldList = GetFiledList();
             foreach (KeyValuePair<string, object> field in fieldValue)
             {
-                if (!filedList.ContainsKey(field.Key)) continue;
+                if (!fieldList.ContainsKey(field.Key)) continue;
 
-                string dataType = filedList[field.Key] as string;
+                string dataType = fieldList[field.Key] as string;
 
                 object value = field.Value;
                 switch (dataType)

@@ -447,10 +447,10 @@ namespace BRARORIA.DBModule
                 //设置查询条件相当于WHERE ID=？
                 Q.Constrain("EditConfigID").Equal(EditConfigID);
                 //执行查询
-                EditUIConfig dt = Db.Select<EditUIConfig>(Q)[0];
+                EditUIConfig stored = Db.Select<EditUIConfig>(Q)[0];
                 foreach (System.Reflection.PropertyInfo p in typeof(EditUIConfig).GetProperties())
                 {
-                    if (p.IsDefined(typeof(lite.ColumnAttribute), false)) p.SetValue(this, p.GetValue(dt, null), null);
+                    if (p.IsDefined(typeof(lite.ColumnAttribute), false)) p.SetValue(this, p.GetValue(stored, null), null);
                 }
             }
         }
