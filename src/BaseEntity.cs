@@ -152,7 +152,7 @@ namespace BRARORIA.DBModule
             IList<BaseEntity> list = new List<BaseEntity>();
             foreach (T m in Tlist ?? new List<T>())
             {
-                list.Add((BaseEntity)m);
+                list.Add(m);
             }
             return list;
         }
@@ -280,7 +280,6 @@ namespace BRARORIA.DBModule
             if (obj == null) return base.Equals(obj);
             if (obj.GetType() != this.GetType()) return false;
 
-            BaseEntity objRight = obj;
             // 取得本对象的 Type 对象
             Type myType = this.GetType();
             // 取得 TableAttribute 对象
@@ -295,7 +294,7 @@ namespace BRARORIA.DBModule
                 PropertyInfo myProperty = myType.GetProperty(props.Name);
 
                 Object myValue = myProperty.GetValue(this, null);
-                Object RightValue = myProperty.GetValue(objRight, null);
+                Object RightValue = myProperty.GetValue(obj, null);
                 //容许null值比较
                 if (myValue == null && RightValue != null || myValue != null && RightValue == null)
                     return false;

@@ -144,8 +144,7 @@ namespace BRARORIA.DBModule
 
 
         /// <summary>
-        /// AddTime is a DateTime here, while UserDataListTemplate maps the same table's AddTime as
-        /// a Guid.
+        /// AddTime is a DateTime, as in UserDataListTemplate, which maps the same table.
         /// </summary>
         DateTime _AddTime;
 
