@@ -123,12 +123,12 @@ namespace BRARORIA.DBModule
 
         public IList<SysTableFKey> GetFKey()
         {
-            IList<SysTableFKey> list1  = GetFKey(GetTableName());
-            if (list1 == null)
+            IList<SysTableFKey> keys  = GetFKey(GetTableName());
+            if (keys == null)
             {
-                list1 = GetFKey2(GetTableName());
+                keys = GetFKey2(GetTableName());
             }
-            return list1;
+            return keys;
         }
 
         /// <summary>

@@ -105,8 +105,7 @@ namespace BRARORIA.DBModule
             Object t = CreateInstance("BRARORIA.BLL.Extend.BaseBussnies", "BRARORIA.BLL",new object[]{this});
             Type type = t.GetType();
 
-            Object returnvalue = type.InvokeMember("GetGuids", BindingFlags.InvokeMethod, null, t, null);
-            return returnvalue as string;
+            return type.InvokeMember("GetGuids", BindingFlags.InvokeMethod, null, t, null) as string;
         }
 
         /// <summary>
@@ -118,9 +117,7 @@ namespace BRARORIA.DBModule
             Object t = CreateInstance("BRARORIA.BLL.Extend.BaseBussnies", "BRARORIA.BLL", new object[] { this });
             Type type = t.GetType();
 
-            Object returnvalue = type.InvokeMember("GetKey", BindingFlags.InvokeMethod, null, t, null);
-
-            return returnvalue as string[];
+            return type.InvokeMember("GetKey", BindingFlags.InvokeMethod, null, t, null) as string[];
         }
 
         private object CreateInstance(string TypeName, string AssemblyName)
